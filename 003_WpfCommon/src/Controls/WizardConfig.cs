@@ -497,7 +497,7 @@ namespace WpfCommon.Controls
     {
         #region Variables
 
-        private SharedDataUpdateResult UpdateResult { get; set; }
+        public SharedDataUpdateResult UpdateResult { get; private set; }
         public string Name { get; set; }
         public object Value { get; set; }
 
