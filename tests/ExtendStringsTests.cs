@@ -31,5 +31,23 @@ namespace WpfWizard.Tests
 
             Assert.Equal("Hello World", "HELLO world".Capitalize());
         }
+
+        [Fact]
+        public void PositionsOfNumbersLettersAndOthers()
+        {
+            Assert.Equal(2, "ab12".IndexOfFirstNumber());
+            Assert.Equal(-1, "abc".IndexOfFirstNumber());
+            Assert.Equal(2, "12ab".IndexOfAlpha());
+            Assert.Equal(-1, "123".IndexOfAlpha());
+            Assert.Equal(2, "ab-1".IndexOfNonAlpha());
+            Assert.Equal(-1, "ab12".IndexOfNonAlpha());
+        }
+
+        [Fact]
+        public void ByteArraysRoundTrip()
+        {
+            Assert.Equal(new byte[] { 0x61, 0xC3, 0xA9 }, "a\u00e9".ToByteArray());
+            Assert.Equal("a\u00e9", string.Empty.FromByteArray("a\u00e9".ToByteArray()));
+        }
     }
 }

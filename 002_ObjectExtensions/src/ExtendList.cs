@@ -74,7 +74,7 @@ namespace ObjectExtensions
                 }
                 else
                 {
-                    avg = list[0];
+                    avg = list[start];
                 }
             }
             return avg;
@@ -129,21 +129,25 @@ namespace ObjectExtensions
             // A null or empty properties array leaves the result true.
             if (properties != null && properties.Length > 0)
             {
-                Type myType = list.GetType();
+                // The items are compared pair by pair, at the same index, on the named properties.
+                result = list.Count == that.Count;
 
                 var flags = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
                 if (includeNonPublic)
                 {
                     flags |= System.Reflection.BindingFlags.NonPublic;
                 }
-                var propInfos = typeof(T).GetProperties(flags);
-                foreach (var p in propInfos)
+                var propInfos = typeof(T).GetProperties(flags).Where(p => properties.Contains(p.Name)).ToList();
+                for (int i = 0; result && i < list.Count; i++)
                 {
-                    var obj1 = p.GetValue(list, null);
-                    var obj2 = p.GetValue(that, null);
-                    var type1 = p.GetValue(list, null).GetType();
-                    result = Convert.ChangeType(obj1, type1).CompareEquals(Convert.ChangeType(obj2, type1));
-                    if (!result) break;
+                    foreach (var p in propInfos)
+                    {
+                        var obj1 = p.GetValue(list[i], null);
+                        var obj2 = p.GetValue(that[i], null);
+                        var type1 = obj1.GetType();
+                        result = Convert.ChangeType(obj1, type1).CompareEquals(Convert.ChangeType(obj2, type1));
+                        if (!result) break;
+                    }
                 }
             }
 
@@ -170,7 +174,8 @@ namespace ObjectExtensions
 
             if (result)
             {
-                bool instanceResult = false;
+                // Two empty lists are equal.
+                bool instanceResult = true;
 
                 // Each item only needs some match in thatList, and matches are not used up. For
                 // example, [1,1,2] and [1,2,2] compare as equal.

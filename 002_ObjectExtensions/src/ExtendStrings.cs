@@ -32,9 +32,8 @@ namespace ObjectExtensions
 
 		public static byte[] ToByteArray(this string str)
 		{
-			// ASCII encoding turns any character outside 0 to 127 into '?', so this does not
-			// round-trip with the UTF-8 decoding above.
-			byte[] bytes = System.Text.Encoding.ASCII.GetBytes(str);
+			// UTF-8, as FromByteArray decodes, so any string round-trips.
+			byte[] bytes = System.Text.Encoding.UTF8.GetBytes(str);
 			byte[] result = bytes;
 			return result;
 		}
@@ -90,6 +89,7 @@ namespace ObjectExtensions
 				if (c.ToString().IsIn(container, caseSensitive: true))
 				{
 					result = str.IndexOf(c);
+					break;
 				}
 			}
 			return result;
@@ -102,9 +102,10 @@ namespace ObjectExtensions
 			string text = str;
 			foreach (char c in text)
 			{
-				if (!c.ToString().IsIn(container, caseSensitive: false))
+				if (c.ToString().IsIn(container, caseSensitive: false))
 				{
 					result = str.IndexOf(c);
+					break;
 				}
 			}
 			return result;
@@ -116,9 +117,10 @@ namespace ObjectExtensions
 			string text = str;
 			foreach (char c in text)
 			{
-				if (str.IndexOfAlpha() == -1 && str.IndexOfFirstNumber() == -1)
+				if (c.ToString().IndexOfAlpha() == -1 && c.ToString().IndexOfFirstNumber() == -1)
 				{
 					result = str.IndexOf(c);
+					break;
 				}
 			}
 			return result;
