@@ -383,10 +383,8 @@ namespace WpfCommon.Controls
                 {
                     bannerBackgroundColorName = value;
                     NotifyPropertyChanged();
-                    // This second notification names "ColorBannerBackground", which is not a
-                    // property of this class, so a binding to BannerBackgroundBrush is not told to
-                    // refresh here.
-                    NotifyPropertyChanged("ColorBannerBackground");
+                    // The brush is built from this name, so bindings to it must be told to re-read.
+                    NotifyPropertyChanged("BannerBackgroundBrush");
                 }
             }
         }
@@ -403,7 +401,7 @@ namespace WpfCommon.Controls
                 {
                     bannerBorderColorName = value;
                     NotifyPropertyChanged();
-                    NotifyPropertyChanged("ColorBannerBorder");
+                    NotifyPropertyChanged("BannerBorderBrush");
                 }
             }
         }
@@ -420,7 +418,7 @@ namespace WpfCommon.Controls
                 {
                     bannerTitleColorName = value;
                     NotifyPropertyChanged();
-                    NotifyPropertyChanged("ColorBannerTitle");
+                    NotifyPropertyChanged("BannerTitleBrush");
                 }
             }
         }
@@ -437,7 +435,7 @@ namespace WpfCommon.Controls
                 {
                     bannerSubtitleColorName = value;
                     NotifyPropertyChanged();
-                    NotifyPropertyChanged("ColorBannerSubtitle");
+                    NotifyPropertyChanged("BannerSubtitleBrush");
                 }
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Data;
 using System.Windows.Media;
@@ -20,13 +21,16 @@ namespace WpfCommon.Converters
 		}
 
 		/// <summary>
-		/// The reflected property list is unused; the result is always Black.
+		/// Gives the name of the first Colors property with that colour, else the colour's own
+		/// #AARRGGBB text; Convert accepts either.
 		/// </summary>
 		public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
 		{
+			Color color = (Color)value;
 			Type type = typeof(Colors);
 			PropertyInfo[] all = type.GetProperties(BindingFlags.Static | BindingFlags.Public);
-			return Colors.Black;
+			PropertyInfo named = all.FirstOrDefault(property => (Color)property.GetValue(null, null) == color);
+			return named != null ? named.Name : color.ToString();
 		}
 
 		#endregion Public Methods
