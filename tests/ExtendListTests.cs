@@ -56,7 +56,7 @@ namespace WpfWizard.Tests
             List<string> list = new List<string> { "Alpha", "Beta", "Gamma", "Delta" };
 
             Assert.Equal("Alpha;Beta;Gamma;Delta", list.AsSemiColonDelimited());
-            Assert.Equal("Beta, Gamma", list.AsDelimitedString(", ", 1, 1));
+            Assert.Equal("Beta, Gamma", list.AsDelimitedString(", ", 1, 2));
             Assert.Equal(string.Empty, list.AsDelimitedString(",", 4));
 
             Assert.True(list.ContainsLike("%ETA"));

@@ -211,14 +211,14 @@ namespace ObjectExtensions
             if (list.Count > 0)
             {
                 start = Math.Max(0, start);
-                // A count of -1 takes everything to the end. With 4 items and start 0, count is 3
+                // A count of -1 takes everything to the end. With 4 items and start 0, count is 4
                 // and endIndex is 3.
-                if(count == -1) count = list.Count - 1;
+                if(count == -1) count = list.Count;
 
                 // A start past the last index yields an empty string.
                 if (start <= list.Count - 1)
                 {
-                    var endIndex = Math.Min(start + count, list.Count - 1);
+                    var endIndex = Math.Min(start + count - 1, list.Count - 1);
                     for (int i = start; i <= endIndex; i++)
                     {
                         // The delimiter goes only between items, never after the last one.

@@ -295,6 +295,7 @@ namespace WpfCommon.Controls
                 {
                     bannerImageFilePath = value;
                     NotifyPropertyChanged();
+                    NotifyPropertyChanged("BannerImage");
                 }
             }
         }
