@@ -25,12 +25,12 @@ namespace ObjectExtensions
             List<double> numberData = list.OrderBy(numbers => numbers).ToList();
             int noOfItemsInTheList =
                 numberData.Count; // to know if the number of item is odd or even in order to calculate for the medianin the next step.
-            double Median;
+            double median;
             if (noOfItemsInTheList % 2 == 0) // if even
             {
                 // Even count: with 4 items this is 2, so indices 1 and 2 are averaged.
-                int rightMiddle = (int)(noOfItemsInTheList / 2);
-                Median = (numberData.ElementAt(rightMiddle - 1) + numberData.ElementAt(rightMiddle)) / 2;
+                int rightMiddle = noOfItemsInTheList / 2;
+                median = (numberData.ElementAt(rightMiddle - 1) + numberData.ElementAt(rightMiddle)) / 2;
             }
             else // is odd
             {
@@ -38,11 +38,11 @@ namespace ObjectExtensions
                 // Odd count: 5 / 2 = 2.5 rounds away from zero to 3, and 3 - 1 gives the middle
                 // index 2.
                 middle = Math.Round(middle, MidpointRounding.AwayFromZero);
-                Median = numberData.ElementAt((int)(middle - 1));
+                median = numberData.ElementAt((int)(middle - 1));
             }
             // Math.Round without a MidpointRounding argument rounds halves to even, so with the
             // default of 0 places a median of 2.5 becomes 2.
-            return Math.Round(Median, roundPlaces);
+            return Math.Round(median, roundPlaces);
         }
 
         /// <summary>
@@ -316,7 +316,7 @@ namespace ObjectExtensions
             string item = list.Where(x => x.IsLike(value)).FirstOrDefault();
             if (!string.IsNullOrEmpty(item))
             {
-                // This resolves to the IndexOf extension below, because string[] has no instance
+                // This resolves to the IndexOf extension above, because string[] has no instance
                 // IndexOf.
                 result = list.IndexOf(item);
             }

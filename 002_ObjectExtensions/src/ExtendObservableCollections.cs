@@ -28,14 +28,14 @@ namespace ObjectExtensions
 				{
 					for (int j = 1; j <= i; j++)
 					{
-						TSource value = source[j - 1];
-						TSource value2 = source[j];
-						if (comparer.Compare(keySelector(value), keySelector(value2)) > 0)
+						TSource left = source[j - 1];
+						TSource right = source[j];
+						if (comparer.Compare(keySelector(left), keySelector(right)) > 0)
 						{
 							// Removing the left item and reinserting it at j swaps it past its
 							// neighbour, e.g. keys [3,1] become [1,3].
-							source.Remove(value);
-							source.Insert(j, value);
+							source.Remove(left);
+							source.Insert(j, left);
 						}
 					}
 				}

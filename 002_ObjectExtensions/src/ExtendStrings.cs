@@ -1,7 +1,5 @@
 using System;
-using System.Drawing.Imaging;
 using System.Globalization;
-using System.Net.Mail;
 using System.Text.RegularExpressions;
 
 namespace ObjectExtensions
@@ -25,17 +23,13 @@ namespace ObjectExtensions
 		/// </summary>
 		public static string FromByteArray(this string str, byte[] bytes)
 		{
-			string decoded = System.Text.Encoding.UTF8.GetString(bytes, 0, bytes.Length);
-			string result = decoded;
-			return result;
+			return System.Text.Encoding.UTF8.GetString(bytes, 0, bytes.Length);
 		}
 
 		public static byte[] ToByteArray(this string str)
 		{
 			// UTF-8, as FromByteArray decodes, so any string round-trips.
-			byte[] bytes = System.Text.Encoding.UTF8.GetBytes(str);
-			byte[] result = bytes;
-			return result;
+			return System.Text.Encoding.UTF8.GetBytes(str);
 		}
 
 		/// <summary>
@@ -83,8 +77,7 @@ namespace ObjectExtensions
 		{
 			int result = -1;
 			string container = "0123456789";
-			string text = str;
-			foreach (char c in text)
+			foreach (char c in str)
 			{
 				if (c.ToString().IsIn(container, caseSensitive: true))
 				{
@@ -99,8 +92,7 @@ namespace ObjectExtensions
 		{
 			int result = -1;
 			string container = "abcdefghijklmnopqrstuvwxyz";
-			string text = str;
-			foreach (char c in text)
+			foreach (char c in str)
 			{
 				if (c.ToString().IsIn(container, caseSensitive: false))
 				{
@@ -114,8 +106,7 @@ namespace ObjectExtensions
 		public static int IndexOfNonAlpha(this string str)
 		{
 			int result = -1;
-			string text = str;
-			foreach (char c in text)
+			foreach (char c in str)
 			{
 				if (c.ToString().IndexOfAlpha() == -1 && c.ToString().IndexOfFirstNumber() == -1)
 				{
