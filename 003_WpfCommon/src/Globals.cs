@@ -53,7 +53,7 @@ namespace WpfCommon
 				}
 				else
 				{
-					child = (DependencyObject)FindVisualChild<T>(child);
+					child = FindVisualChild<T>(child);
 					if (child != null)
 					{
 						return (T)child;

@@ -64,10 +64,9 @@ namespace WpfCommon.Controls
         /// "#FF4682B4"; an unknown name throws a FormatException, and this surfaces when a brush
         /// property is read, not when the name is set.
         /// </summary>
-        private System.Windows.Media.Color NameToColor(string name)
+        private Color NameToColor(string name)
         {
-            Color color = (Color)ColorConverter.ConvertFromString(name);
-            return color;
+            return (Color)ColorConverter.ConvertFromString(name);
         }
 
         #endregion Private Methods

@@ -34,9 +34,7 @@ namespace WpfCommon.Converters
 		/// </summary>
 		public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
 		{
-			Visibility result;
-			result = ((bool)value) ? ValueIfTrue : ValueIfFalse;
-			return result;
+			return (bool)value ? ValueIfTrue : ValueIfFalse;
 		}
 
 		/// <summary>
@@ -45,9 +43,7 @@ namespace WpfCommon.Converters
 		/// </summary>
 		public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
 		{
-			bool result;
-			result = (((Visibility)value) == ValueIfTrue);
-			return result;
+			return (Visibility)value == ValueIfTrue;
 		}
 		#endregion Public Methods
 

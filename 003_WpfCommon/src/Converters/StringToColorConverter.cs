@@ -15,9 +15,7 @@ namespace WpfCommon.Converters
 		/// </summary>
 		public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
 		{
-			Color result;
-			result = (Color)ColorConverter.ConvertFromString((string)value);
-			return result;
+			return (Color)ColorConverter.ConvertFromString((string)value);
 		}
 
 		/// <summary>
@@ -27,9 +25,7 @@ namespace WpfCommon.Converters
 		public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
 		{
 			Color color = (Color)value;
-			Type type = typeof(Colors);
-			PropertyInfo[] all = type.GetProperties(BindingFlags.Static | BindingFlags.Public);
-			PropertyInfo named = all.FirstOrDefault(property => (Color)property.GetValue(null, null) == color);
+			PropertyInfo named = typeof(Colors).GetProperties(BindingFlags.Static | BindingFlags.Public).FirstOrDefault(property => (Color)property.GetValue(null, null) == color);
 			return named != null ? named.Name : color.ToString();
 		}
 
