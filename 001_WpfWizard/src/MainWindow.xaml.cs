@@ -50,13 +50,12 @@ namespace WpfWizard
 
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-            Window window = new WndWizard(Config);
-            window.Owner = this;
+            WndWizard wizard = new WndWizard(Config);
+            wizard.Owner = this;
             // The wizard is shown only when IsValid is true; otherwise the click does nothing.
-            WndWizard wizard = window as WndWizard;
             if (wizard.IsValid)
             {
-                window.ShowDialog();
+                wizard.ShowDialog();
             }
         }
     }
